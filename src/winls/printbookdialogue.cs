@@ -142,7 +142,7 @@ namespace winls {
                 try {
                     printbookdialogue_counter pbdc = new printbookdialogue_counter();
                     pbdc.Show();
-                    PreComputedGames = pbdc.Calculate(LogicShipsInterface, iGames, comboBox_difficulty.SelectedText == "Quick", comboBox_difficulty.SelectedText == "Tough");
+                    PreComputedGames = pbdc.Calculate(LogicShipsInterface, iGames, comboBox_difficulty.Text == "Quick", comboBox_difficulty.Text == "Tough");
                     pbdc.Close();
                 }
                 catch (Exception ex) {
