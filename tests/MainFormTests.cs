@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using mygame;
 using Xunit;
@@ -27,6 +29,27 @@ namespace winls.Tests
             {
                 foreach (ToolStripItem tsi in tsmi.DropDownItems.Find(sName, false)) { tsi.PerformClick(); }
             }
+        }
+
+        // Runs a, closing the modal window it opens (the nag, a message box); gives back the
+        // window's texts.
+        internal static string CloseModal(Action a)
+        {
+            string sText = null;
+            Timer t = new Timer();
+            t.Interval = 200;
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    sText = f.Text + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text));
+                    f.Close();
+                }
+            };
+            t.Start();
+            a();
+            t.Stop();
+            return sText;
         }
 
         // Plays the game to a win with the mouse: each ship cell gets its own tile as the brush.
@@ -66,6 +89,18 @@ namespace winls.Tests
             Menu(mf, "normalToolStripMenuItem");
             Assert.Equal(1, mf.LogicShipsInterface.iDifficultySetting);
             Assert.Equal("AA24041140314122421220410001141516183233343540506063676882848794500016345063443210", mf.LogicShipsInterface.pcgCurrent.ToString());
+            mf.Close();
+        }
+
+        [Fact]
+        public void FinishingTheLastFreePuzzleShowsTheNag()
+        {
+            MainForm mf = NewMainForm();
+            while (mf.LogicShipsInterface.pcgCurrent != mf.LogicShipsInterface.pcgCrippleLastLevel)
+            {
+                Menu(mf, "normalToolStripMenuItem");
+            }
+            Assert.Contains("all the free puzzles", CloseModal(() => Win(mf)));
             mf.Close();
         }
 

@@ -8,18 +8,29 @@ namespace winls.Tests
 {
     public class PrintTests
     {
-        [Fact]
-        public void ToughBookOfEightPreviewsEightPuzzlesAndTwoSolutionPages()
+        // The dialogue's print document, previewed with the given number of pages.
+        static PreviewPrintController Preview(printbookdialogue pbd, string sPages)
         {
-            MainForm mf = MainFormTests.NewMainForm();
-            MainFormTests.Menu(mf, "printToolStripMenuItem");
-            printbookdialogue pbd = mf.pbd;
-            pbd.Controls.Find("textBox1", true)[0].Text = "8";
+            pbd.Controls.Find("textBox1", true)[0].Text = sPages;
             PrintDocument pd = (PrintDocument)typeof(printbookdialogue).GetField("printDocument_book", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pbd);
             PreviewPrintController ppc = new PreviewPrintController();
             pd.PrintController = ppc;
             pd.Print();
-            Assert.Equal(10, ppc.GetPreviewPageInfo().Length);
+            return ppc;
+        }
+
+        static printbookdialogue OpenDialogue(MainForm mf)
+        {
+            MainFormTests.Menu(mf, "printToolStripMenuItem");
+            return mf.pbd;
+        }
+
+        [Fact]
+        public void ToughBookOfEightPreviewsEightPuzzlesAndTwoSolutionPages()
+        {
+            MainForm mf = MainFormTests.NewMainForm();
+            printbookdialogue pbd = OpenDialogue(mf);
+            Assert.Equal(10, Preview(pbd, "8").GetPreviewPageInfo().Length);
             Assert.Equal(8, pbd.PreComputedGames.Length);
             // Tough keeps only the clues that a single solution needs.
             LS ls = mf.LogicShipsInterface.LS;
@@ -36,6 +47,29 @@ namespace winls.Tests
             }
             pbd.Close();
             Assert.Null(mf.pbd);
+            mf.Close();
+        }
+
+        [Fact]
+        public void EntryThatIsNotANumberFromOneGivesTheMessageAndNoPages()
+        {
+            MainForm mf = MainFormTests.NewMainForm();
+            printbookdialogue pbd = OpenDialogue(mf);
+            PreviewPrintController ppc = null;
+            Assert.NotNull(MainFormTests.CloseModal(() => ppc = Preview(pbd, "0")));
+            Assert.Empty(ppc.GetPreviewPageInfo());
+            Assert.Null(pbd.PreComputedGames);
+            mf.Close();
+        }
+
+        [Fact]
+        public void PrintUnregisteredShowsTheNagAndPrintsNothing()
+        {
+            MainForm mf = MainFormTests.NewMainForm();
+            printbookdialogue pbd = OpenDialogue(mf);
+            Assert.Contains("registered version", MainFormTests.CloseModal(() => ((Button)pbd.Controls.Find("button_print", true)[0]).PerformClick()));
+            Assert.Null(pbd.PreComputedGames);
+            Assert.Same(pbd, mf.pbd);
             mf.Close();
         }
     }

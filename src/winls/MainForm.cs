@@ -207,6 +207,7 @@ namespace winls {
                 tut = new tutorial();
                 tut.LogicShipsInterface = LogicShipsInterface;
                 tut.MainForm = this;
+                tut.Location = new Point(Right, Top);
                 LogicShipsInterface.tutorial_restart();
                 tut.UpdateStep();
                 tut.Show(this);

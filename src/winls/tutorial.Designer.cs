@@ -95,6 +95,7 @@ namespace winls
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Name = "tutorial";
             this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Tutorial";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.tutorial_FormClosed);
             this.ResumeLayout(false);
