@@ -73,11 +73,13 @@ namespace winls.Tests
         public void GridClickChangesTheBoardImage()
         {
             MainForm mf = NewMainForm();
-            Button b = (Button)mf.Controls.Find("grid_0_0", true)[0];
+            LogicShipsUC.XY xy = new LogicShipsUC.XY(0, 0);
+            while (mf.LogicShipsInterface.GetTileFromStart(xy.x, xy.y) != LogicShipsUC.enumTile.unknown) { xy.x++; }
+            Button b = (Button)mf.Controls.Find("grid_" + xy.x + "_" + xy.y, true)[0];
             Assert.Same(mf.htTheme["small_unknown.png"], b.Image);
             Click(mf, "brush_1");
-            Click(mf, "grid_0_0");
-            Assert.Same(mf.htTheme[mf.LogicShipsInterface.seaStart.aTiles[0, 0] == LogicShipsUC.enumTile.unknown ? "small_water.png" : "high_small_" + mf.LogicShipsInterface.seaStart.aTiles[0, 0] + ".png"], b.Image);
+            Click(mf, "grid_" + xy.x + "_" + xy.y);
+            Assert.Same(mf.htTheme["small_water.png"], b.Image);
             mf.Close();
         }
 
