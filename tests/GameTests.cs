@@ -75,6 +75,17 @@ namespace winls.Tests
         }
 
         [Fact]
+        public void SecondInterfaceOnAFilledStoreDealsFromTheSharedQueues()
+        {
+            LogicShips_Interface li = NewInterface();
+            li.cripple();
+            LogicShips_Interface li2 = new LogicShips_Interface("");
+            li2.SetApplicationDataStore(li.oaApplicationData);
+            li2.NewGame(1, true, false, null);
+            Assert.Equal(4, li.aSeaQueues[1].Count);
+        }
+
+        [Fact]
         public void TutorialStepsCompleteOnTheMastersTiles()
         {
             LogicShips_Interface li = NewInterface();

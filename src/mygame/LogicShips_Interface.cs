@@ -100,8 +100,6 @@ namespace mygame
                 // it is.
                 if (oaApplicationData[0] == null) { oaApplicationData[0] = Make_ats; }
                 TutorialSteps = (TutorialStep[])oaApplicationData[0];
-                // aSeaQueues is assigned only inside this branch. When slot 1 is already filled,
-                // this instance does not pick up the existing queues.
                 if (oaApplicationData[1] == null)
                 {
                     // One queue per difficulty, indexed by the Difficulty value.
@@ -111,6 +109,7 @@ namespace mygame
                     aSeaQueues[1] = new Queue(iFillQueueMaxiumumLength);
                     aSeaQueues[2] = new Queue(iFillQueueMaxiumumLength);
                 }
+                aSeaQueues = (Queue[])oaApplicationData[1];
  
             }
  

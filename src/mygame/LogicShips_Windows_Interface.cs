@@ -80,13 +80,15 @@ namespace mygame
         public Hashtable OpenThemeResourceFile(string sFilename, string [] astr)
         {
             // Don't actually need astr.
-            ResourceReader r = new ResourceReader(sFilename);
             Hashtable tbl = new Hashtable();
-            foreach (DictionaryEntry e in r)
+            using (ResourceReader r = new ResourceReader(sFilename))
             {
-                // Hashtable.Add throws ArgumentException on a repeated key, so a resource name
-                // appearing twice aborts the load.
-                tbl.Add(e.Key, e.Value);
+                foreach (DictionaryEntry e in r)
+                {
+                    // Hashtable.Add throws ArgumentException on a repeated key, so a resource name
+                    // appearing twice aborts the load.
+                    tbl.Add(e.Key, e.Value);
+                }
             }
             return tbl;
         }

@@ -241,6 +241,7 @@ namespace winls {
             int iTop = e.MarginBounds.Top + myFont.Height * 2;
             int iSize = Math.Min(e.MarginBounds.Width, e.MarginBounds.Bottom - iTop);
             print_grid(LogicShipsInterface, sea, e, e.MarginBounds.Left, e.MarginBounds.Left + iSize, iTop, iTop + iSize, false);
+            myFont.Dispose();
         }
 
         /// <summary>

@@ -99,6 +99,7 @@ namespace winls {
                             // The grid starts 1.5 font heights below the caption's top so the
                             // caption text is not overdrawn.
                             MainForm.print_grid(LogicShipsInterface, PreComputedGames[iSolutionsPrinted++].Master(LogicShipsInterface.LS), e, left[j], (int)(left[j] + width), (int)(myFont.Height * 1.5 + top[i]), (int)(myFont.Height * 1.5) + top[i] + (int)width, true);
+                            myFont.Dispose();
                         }
                     }
                 }
