@@ -548,26 +548,26 @@ namespace winls
         /// </summary>
         public void UpdateLabels()
         {
-            for (int iIndex0 = 0; iIndex0 < iWidth; iIndex0++)
+            for (int iColumn = 0; iColumn < iWidth; iColumn++)
             {
-                for (int iIndex1 = 0; iIndex1 < iHeight; iIndex1++)
+                for (int iLine = 0; iLine < iHeight; iLine++)
                 {
-                    if (stScoreTable.Value(iIndex0, iRow[iIndex1]) > 0)
+                    if (stScoreTable.Value(iColumn, iRow[iLine]) > 0)
                     {
-                        if (bTime[iIndex1])
+                        if (bTime[iLine])
                         {
-                            aLabels[iIndex0, iIndex1].Text = SecondsToClock(
-                                stScoreTable.Value(iIndex0, iRow[iIndex1]));
+                            aLabels[iColumn, iLine].Text = SecondsToClock(
+                                stScoreTable.Value(iColumn, iRow[iLine]));
                         }
                         else
                         {
-                            aLabels[iIndex0, iIndex1].Text = stScoreTable.Value(iIndex0, iRow[iIndex1])
+                            aLabels[iColumn, iLine].Text = stScoreTable.Value(iColumn, iRow[iLine])
                                 .ToString();
                         }
                     }
                     else
                     {
-                        aLabels[iIndex0, iIndex1].Text = "";
+                        aLabels[iColumn, iLine].Text = "";
                     }
                 }
             }
