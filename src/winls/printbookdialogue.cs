@@ -44,11 +44,11 @@ namespace winls {
         }
 
         public void SetDifficulty(int iDifficulty) {
-            if (iDifficulty == 0)
+            if (iDifficulty == (int)LogicShipsUC.Difficulty.Easy)
                 comboBox_difficulty.SelectedText = "Quick";
-            if (iDifficulty == 1)
+            if (iDifficulty == (int)LogicShipsUC.Difficulty.Normal)
                 comboBox_difficulty.SelectedText = "Normal";
-            if (iDifficulty == 2)
+            if (iDifficulty == (int)LogicShipsUC.Difficulty.Hard)
                 comboBox_difficulty.SelectedText = "Tough";
         }
 
@@ -71,13 +71,13 @@ namespace winls {
                 // Grid width is the smaller of 11/23 of the margin width and 11/39 of the margin
                 // height, so two columns and three rows fit. A 650 x 900 area gives 310.9 and
                 // 253.8, so width is 253.8.
-                float tempA = (rightmargin - leftmargin) / 23f * 11f;
-                float tempB = (botmargin - topmargin) / 39f * 11f;
+                float widthacross = (rightmargin - leftmargin) / 23f * 11f;
+                float widthdown = (botmargin - topmargin) / 39f * 11f;
                 float width = 0;
-                if (tempA <= tempB)
-                    width = tempA;
-                if (tempA > tempB)
-                    width = tempB;
+                if (widthacross <= widthdown)
+                    width = widthacross;
+                if (widthacross > widthdown)
+                    width = widthdown;
                 int[] left = new int[2];
                 // The second column is right-aligned, so any spare horizontal space falls between
                 // the two columns.
@@ -122,8 +122,7 @@ namespace winls {
         /// </summary>
         private void printDocument_book_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e) {
             try {
-                String stemp = this.textBox1.Text;
-                iGames = Int32.Parse(stemp);
+                iGames = Int32.Parse(this.textBox1.Text);
                 // Zero and negative counts are rejected here; parse failures also land in the
                 // catch. The text box allows at most 2 characters.
                 if (iGames <= 0) throw new Exception();
