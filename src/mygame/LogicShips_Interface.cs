@@ -131,8 +131,8 @@ namespace mygame
                                 (iDifficultySetting == (int)LogicShips_Interface.Difficulty.Hard),
                                 this.LS,
                                 new int[] { 4, 3, 2, 1 },
-                                10,
-                                10);
+                                iWidth,
+                                iHeight);
                         // The count is checked again after the puzzle is built, so the queue never
                         // goes past the maximum here.
                         if (aSeaQueues[iDifficultySetting].Count < iFillQueueMaxiumumLength)
@@ -153,8 +153,8 @@ namespace mygame
                                     (i == (int)LogicShips_Interface.Difficulty.Hard),
                                     this.LS,
                                     new int[] { 4, 3, 2, 1 },
-                                    10,
-                                    10);
+                                    iWidth,
+                                    iHeight);
                             if (aSeaQueues[i].Count < iFillQueueMaxiumumLength)
                             {
                                 try { aSeaQueues[i].Enqueue(pcgFresh); }
@@ -289,7 +289,7 @@ namespace mygame
                 {
                     for (int x = 0; x < iWidth; x++)
                     {
-                        LogicShipsUC.enumTile et = (LogicShipsUC.enumTile)GetTileFromCurrent(x, y);
+                        LogicShipsUC.enumTile et = GetTileFromCurrent(x, y);
                         String sSize = "small_";
                         String sFilename = "x";
                         if (et == LogicShipsUC.enumTile.unknown) { sFilename = "unknown"; }
@@ -422,8 +422,8 @@ namespace mygame
                             (iDifficulty == (int)LogicShips_Interface.Difficulty.Hard),
                             this.LS,
                             new int[] { 4, 3, 2, 1 },
-                            10,
-                            10);
+                            iWidth,
+                            iHeight);
                     }
                 }
                 else

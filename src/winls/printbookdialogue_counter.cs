@@ -15,7 +15,7 @@ namespace winls {
             for (int i = 0; i < iGames; i++) {
                 label_count.Text = i.ToString() + " of " + iGames.ToString() + " grids made";
                 label_count.Refresh();
-                PreComputedGames[i] = new LogicShipsUC.PreComputedGame(bEasy, bHard, LogicShipsInterface.LS, new int[] { 4, 3, 2, 1 }, 10, 10);
+                PreComputedGames[i] = new LogicShipsUC.PreComputedGame(bEasy, bHard, LogicShipsInterface.LS, new int[] { 4, 3, 2, 1 }, LogicShipsInterface.iWidth, LogicShipsInterface.iHeight);
             }
             return PreComputedGames;
         }
